@@ -1485,7 +1485,7 @@ namespace STW_AutoTestData
 			this.LanguageSelect_cmb.Name = "LanguageSelect_cmb";
 			this.LanguageSelect_cmb.Size = new System.Drawing.Size(85, 21);
 			this.LanguageSelect_cmb.TabIndex = 1;
-			this.LanguageSelect_cmb.TextChanged += new System.EventHandler(this.LanguageSelect_cmb_TextChanged);
+			this.LanguageSelect_cmb.SelectedIndexChanged += new System.EventHandler(this.LanguageSelect_cmb_TextChanged);
 			// 
 			// label2
 			// 

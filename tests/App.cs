@@ -1,0 +1,86 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using STW_AutoTestData;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>The real MainForm, started in a working directory of its own and driven through its controls.</summary>
+sealed class App : IDisposable
+{
+    public readonly string Dir = Path.Combine(Path.GetTempPath(), "stw-" + Guid.NewGuid().ToString("N"));
+    public MainForm Form;
+    public static readonly Encoding SJIS = Encoding.GetEncoding("shift_jis");
+
+    public App(string arg = "", Action<string> prepare = null)
+    {
+        Directory.CreateDirectory(Dir);
+        prepare?.Invoke(Dir);
+        Directory.SetCurrentDirectory(Dir);
+        Start(arg);
+    }
+
+    public void Start(string arg = "")
+    {
+        Form = new MainForm(arg);
+        Form.Show();
+        Pump(600);
+    }
+
+    public T Get<T>(string name) where T : Control => (T)Form.Controls.Find(name, true).Single();
+
+    public void Tab(int index) { Get<TabControl>("MainControl_tab").SelectedIndex = index; Pump(); }
+
+    /// <summary>Clicks a button, radio button or check box as a user would: only when it can be reached.</summary>
+    public void Click(string name)
+    {
+        var c = Get<ButtonBase>(name);
+        if (c.Visible && c.Enabled)
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+        Pump();
+    }
+
+    public string File(string name) => System.IO.File.ReadAllText(Path.Combine(Dir, name), App.SJIS);
+
+    /// <summary>Lets the form's timer and events run for a while.</summary>
+    public static void Pump(int ms = 50)
+    {
+        var end = DateTime.Now.AddMilliseconds(ms);
+        do { Application.DoEvents(); System.Threading.Thread.Sleep(10); } while (DateTime.Now < end);
+    }
+
+    public static bool Until(Func<bool> done, int seconds)
+    {
+        var end = DateTime.Now.AddSeconds(seconds);
+        while (!done()) { if (DateTime.Now > end) return false; Pump(); }
+        return true;
+    }
+
+    /// <summary>Answers the next message box the form shows with the given button; returns its text.</summary>
+    public Func<string> Answer(DialogResult result)
+    {
+        string text = null;
+        var t = new Timer { Interval = 100 };
+        t.Tick += (s, e) =>
+        {
+            var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Form && f.Visible);
+            if (box == null) return;
+            t.Stop();
+            text = string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)) + " " + box.Text;
+            box.DialogResult = result;
+        };
+        t.Start();
+        return () => text;
+    }
+
+    public void Dispose()
+    {
+        if (!Form.IsDisposed) Form.Dispose();
+        Directory.SetCurrentDirectory(Path.GetTempPath());
+        try { Directory.Delete(Dir, true); } catch (IOException) { }
+    }
+}

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -77,8 +79,36 @@ sealed class App : IDisposable
         return () => text;
     }
 
+    readonly List<Process> links = new List<Process>();
+    public readonly List<string> Received = new List<string>();
+
+    /// <summary>Links ./port to a pseudo-terminal whose other end is the given command, by default the tester stand-in.</summary>
+    public void Link(string port = "COM3", string exec = null)
+    {
+        exec = exec ?? "mono " + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tester.exe");
+        var p = new Process { StartInfo = new ProcessStartInfo("socat", "pty,link=" + port + ",raw,echo=0 EXEC:\"" + exec + "\"")
+            { WorkingDirectory = Dir, UseShellExecute = false, RedirectStandardError = true } };
+        bool ready = exec.StartsWith("cat");
+        p.ErrorDataReceived += (s, e) => { lock (Received) { if (e.Data == "tester ready") ready = true; else if (e.Data != null && e.Data.StartsWith("> ")) Received.Add(e.Data.Substring(2)); } };
+        p.Start();
+        p.BeginErrorReadLine();
+        links.Add(p);
+        Assert.True(Until(() => ready && System.IO.File.Exists(Path.Combine(Dir, port)), 20), "no link " + port);
+    }
+
+    /// <summary>Searches the ports and opens the one named, as a user would.</summary>
+    public void Open(string port = "COM3")
+    {
+        Tab(0);
+        Click("ComPortSearch_bt");
+        var list = Get<ListBox>("ComPort_lst");
+        list.SelectedIndex = list.FindString(port + " ");
+        Click("ComPort_Open_bt");
+    }
+
     public void Dispose()
     {
+        foreach (var p in links) { try { p.Kill(); p.WaitForExit(); } catch (InvalidOperationException) { } }
         if (!Form.IsDisposed) Form.Dispose();
         Directory.SetCurrentDirectory(Path.GetTempPath());
         try { Directory.Delete(Dir, true); } catch (IOException) { }

@@ -191,4 +191,27 @@ public class FormTests
             Assert.Empty(app.Get<ListBox>("TestInfoData_lst").Items);
         }
     }
+
+    [Fact]
+    public void ConnectionType_ChoosesTheBaudRateList_AndEndKeepsIt()
+    {
+        using (var app = new App())
+        {
+            var rates = app.Get<ListBox>("RateConnect_lst");
+            app.Click("Rs232cConnect_rd");
+            Assert.True(rates.Enabled);
+            Assert.Equal("  9600", rates.SelectedItem);
+            rates.SelectedIndex = 2;
+            app.Click("EndApplication_bt");
+            Assert.Contains("CIR,1", app.File("stw-atd.stg"));
+            Assert.Contains("CBR,38400", app.File("stw-atd.stg"));
+            app.Start();
+            Assert.True(app.Get<RadioButton>("Rs232cConnect_rd").Checked);
+            Assert.Equal(" 38400", app.Get<ListBox>("RateConnect_lst").SelectedItem);
+            app.Click("UsbConnect_rd");
+            Assert.False(app.Get<ListBox>("RateConnect_lst").Enabled);
+            app.Click("EndApplication_bt");
+            Assert.Contains("CBR,115200", app.File("stw-atd.stg"));
+        }
+    }
 }

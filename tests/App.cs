@@ -83,9 +83,9 @@ sealed class App : IDisposable
     public readonly List<string> Received = new List<string>();
 
     /// <summary>Links ./port to a pseudo-terminal whose other end is the given command, by default the tester stand-in.</summary>
-    public void Link(string port = "COM3", string exec = null)
+    public void Link(string port = "COM3", string exec = null, string testerArgs = "")
     {
-        exec = exec ?? "mono " + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tester.exe");
+        exec = exec ?? ("mono " + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Tester.exe") + " " + testerArgs).Trim();
         var p = new Process { StartInfo = new ProcessStartInfo("socat", "pty,link=" + port + ",raw,echo=0 EXEC:\"" + exec + "\"")
             { WorkingDirectory = Dir, UseShellExecute = false, RedirectStandardError = true } };
         bool ready = exec.StartsWith("cat");
@@ -105,6 +105,26 @@ sealed class App : IDisposable
         list.SelectedIndex = list.FindString(port + " ");
         Click("ComPort_Open_bt");
     }
+
+    /// <summary>Reads an auto test pattern on the Measure tab.</summary>
+    public void ReadPattern(int no)
+    {
+        Tab(1);
+        Get<NumericUpDown>("PatternNum_nud").Value = no;
+        Click("ReadPattern_bt");
+    }
+
+    /// <summary>Clicks Start and waits for the judgment at the end of the run.</summary>
+    public string Run()
+    {
+        Click("StartMeas_bt");
+        var judge = Get<Label>("MeasJudge_lbl");
+        Assert.Equal("TEST", judge.Text);
+        Assert.True(Until(() => judge.Text != "TEST", 30), "the run did not end");
+        return judge.Text;
+    }
+
+    public DataGridView Grid(string name) => Get<DataGridView>(name);
 
     public void Dispose()
     {

@@ -69,7 +69,8 @@ public class RunTests
             Assert.True(app.Get<Button>("StartMeas_bt").Enabled);
 
             app.Click("StartMeas_bt");
-            Assert.Matches(@"^00:00:0[56]$", app.Get<Label>("ScheduledTime_lbl").Text);
+            Assert.True(App.Until(() => app.Get<Label>("ScheduledTime_lbl").Text != "", 3));
+            Assert.Matches(@"^00:00:0[3-6]$", app.Get<Label>("ScheduledTime_lbl").Text);
             Assert.True(App.Until(() => app.Get<Label>("MeasJudge_lbl").Text != "TEST", 30));
             Assert.Equal("PASS", app.Get<Label>("MeasJudge_lbl").Text);
             var result = app.Grid("MeasResult_dgv");

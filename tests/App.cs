@@ -48,6 +48,12 @@ sealed class App : IDisposable
 
     public string File(string name) => System.IO.File.ReadAllText(Path.Combine(Dir, name), App.SJIS);
 
+    /// <summary>Presses Enter in a text box.</summary>
+    public static void Enter(TextBox box)
+    {
+        typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyPressEventArgs('\r') });
+    }
+
     /// <summary>Lets the form's timer and events run for a while.</summary>
     public static void Pump(int ms = 50)
     {

@@ -119,8 +119,7 @@ public class FormTests
 
             folder.Text = app.Dir + @"\missing";
             var box = app.Answer(DialogResult.OK);
-            typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(folder, new object[] { new KeyPressEventArgs('\r') });
+            App.Enter(folder);
             Assert.NotNull(box());
         }
     }

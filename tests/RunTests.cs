@@ -216,8 +216,7 @@ public class RunTests
             app.Click("EnterKey_Start_chk");
             Serial(app, 1);
             var serial = app.Get<TextBox>("SrialNo_Fix_txt");
-            typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(serial, new object[] { new KeyPressEventArgs('\r') });
+            App.Enter(serial);
             Assert.True(App.Until(() => app.Get<Label>("MeasJudge_lbl").Text == "TEST", 5), "Enter did not start");
         }
     }

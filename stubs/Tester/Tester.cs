@@ -188,7 +188,7 @@ class Tester
             Manual m = Step(Pattern().Steps[current]);
             DateTime end = stepStart.AddSeconds(m.Num("ramp") + m.Num("time"));
             if (DateTime.Now < end) return;
-            bool pass = Judge(m, Reading(m));
+            bool pass = Judge(m, Reading(m, m.Num("set")));
             results.Add(Result(m, pass ? "PASS" : "FAIL", m.Num("set"), "T=" + m.Num("time").ToString("0.0", Inv) + "S"));
             if (!pass && m["fail"] == "STOP") running = false;
             else if (pass ? m.On("pass") : m["fail"] == "HOLD") held = true;
@@ -196,13 +196,13 @@ class Tester
         }
     }
 
-    double Reading(Manual m)
+    double Reading(Manual m, double set)
     {
         switch (m["mode"])
         {
             case "IR": return insulationMohm;
             case "GB": return earthBondMohm;
-            default: return m.Num("set") / insulationMohm;
+            default: return set / insulationMohm;
         }
     }
 
@@ -210,7 +210,7 @@ class Tester
 
     string Result(Manual m, string judge, double set, string time)
     {
-        double x = Reading(m) * (m["mode"] == "IR" || m["mode"] == "GB" ? 1 : set / m.Num("set"));
+        double x = Reading(m, set);
         string reading = m["mode"] == "IR" ? (x >= 1000 ? (x / 1000).ToString("0.00", Inv) + "Gohm" : x.ToString("0.0", Inv) + "Mohm")
             : m["mode"] == "GB" ? x.ToString("0.0", Inv) + "mohm" : x.ToString("0.000", Inv) + "mA";
         return string.Join(",", m["mode"], judge, Setting(m, set), reading, time);

@@ -334,9 +334,9 @@ namespace STW_AutoTestData
 
 		private void Read_StgFile( string str )
 		{
-			// Each line is "KEY,value". Lines with fewer than two fields are skipped, so the flag
-			// keys must still carry a value such as ",1".
-			string[] sa = str.Split(',');
+			// Each line is "KEY,value", and the value is all the text after the first comma. Lines
+			// with no comma are skipped, so the flag keys must still carry a value such as ",1".
+			string[] sa = str.Split(new char[] { ',' }, 2);
 			if( sa.Length < 2 ) return;
 
 			string msg0 = sa[0];
@@ -393,8 +393,7 @@ namespace STW_AutoTestData
 				case "DUM":	DataUnMeas_txt.Text = msg1; break;
 				case "MRV":	MeasResultView_chk.Checked = Get_Bool_Flag01( msg1 ); break;
 				case "TPN":	PatternNum_nud.Value = decimal.Parse(msg1); break;
-				// Substring(4) skips "IFn," and keeps any commas inside the text, which sa[1]
-				// would cut off.
+				// Substring(4) skips "IFn," and keeps any commas inside the text, as msg1 does.
 				case "IF1":	Info_1_txt.Text = str.Substring(4); break;
 				case "IF2":	Info_2_txt.Text = str.Substring(4); break;
 				case "IF3":	Info_3_txt.Text = str.Substring(4); break;

@@ -167,7 +167,7 @@ public class FormTests
             File.WriteAllText(Path.Combine(dir, "log/sysErr.txt"), "bad\r\n");
         }))
         {
-            app.Get<TextBox>("LotNo_txt").Text = "ロット9";
+            app.Get<TextBox>("LotNo_txt").Text = "ロット9,A";
             app.Click("Dff_Y_M_D_rd");
             app.Get<ComboBox>("LanguageSelect_cmb").SelectedIndex = 1;
             app.Tab(2);
@@ -176,12 +176,12 @@ public class FormTests
             app.Tab(0);
             app.Click("EndApplication_bt");
             Assert.True(app.Form.IsDisposed);
-            Assert.Contains("LNT,ロット9", app.File("stw-atd.stg"));
+            Assert.Contains("LNT,ロット9,A", app.File("stw-atd.stg"));
             Assert.Equal(new[] { "one", "two" }, app.File("log/sysTes.txt").Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
             Assert.Equal("", app.File("log/sysErr.txt"));
 
             app.Start();
-            Assert.Equal("ロット9", app.Get<TextBox>("LotNo_txt").Text);
+            Assert.Equal("ロット9,A", app.Get<TextBox>("LotNo_txt").Text);
             Assert.True(app.Get<RadioButton>("Dff_Y_M_D_rd").Checked);
             Assert.Equal("Setting", app.Get<TabPage>("MainControl_Set_tab").Text);
             Assert.Equal(2, app.Get<ListBox>("TestInfoData_lst").Items.Count);

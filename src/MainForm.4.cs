@@ -229,7 +229,14 @@ namespace STW_AutoTestData
                 for (int testno = 0; testno < s_MaxTestStep; testno++)
                 {
                     Set_StateBarValue(testno + 1, s_MaxTestStep);
-                    Get_ManualData(testno, Get_GridViewStr("TES_NO", testno, TestPattern_dgv));
+                    // A step that cannot be read ends the reading and clears the pattern, so no
+                    // test starts on it.
+                    if (!Get_ManualData(testno, Get_GridViewStr("TES_NO", testno, TestPattern_dgv)))
+                    {
+                        Clear_AutoTestPattern();
+                        s_MaxTestStep = 0;
+                        break;
+                    }
                     tm += Double.Parse(Get_GridViewStr("TES_TIME", testno, TestPattern_dgv));
                     tm += Double.Parse(Get_GridViewStr("TES_RAMP", testno, TestPattern_dgv));
                     // DoEvents keeps the form responsive during the long serial readout. The tab
@@ -274,7 +281,7 @@ namespace STW_AutoTestData
         /// <summary>
         /// Get manual data step
         /// </summary>
-        private void Get_ManualData(int stp, string mno)
+        private bool Get_ManualData(int stp, string mno)
         {
             // When an earlier row in this pattern uses the same manual step number, its row is
             // copied instead of asking the instrument again. That avoids repeated serial round
@@ -288,12 +295,16 @@ namespace STW_AutoTestData
                         TestPattern_dgv.Rows[stp].Cells[col].Value = TestPattern_dgv.Rows[p].Cells[col].Value;
                     }
                     Copy_TestPattern2MeasResult(p, stp);
-                    return;
+                    return true;
                 }
             }
             // int.Parse throws if the step number cell holds text that is not a number.
-            Get_StwManuData(stp, int.Parse(mno));
+            if (!Get_StwManuData(stp, int.Parse(mno)))
+            {
+                return false;
+            }
             Copy_TestPattern2MeasResult(stp, stp);
+            return true;
         }
 
         /// <summary>
@@ -538,9 +549,9 @@ namespace STW_AutoTestData
                 str = str.Substring(2).Trim();
             }
             int lnp = 0;
-            // Skips leading zeros so that "0012.5" becomes "12.5". The loop has no bound check, so
-            // a string made only of zeros runs past the end.
-            while (str.Substring(lnp, 1) == "0")
+            // Skips leading zeros so that "0012.5" becomes "12.5". The last character is never
+            // skipped, so a string made only of zeros keeps one "0".
+            while (lnp < str.Length - 1 && str.Substring(lnp, 1) == "0")
             {
                 lnp++;
             }

@@ -50,6 +50,30 @@ public class RunTests
     }
 
     [Fact]
+    public void ReadPattern_TakesAReplyOfZeros_AndClearsThePatternWhenTheTesterStopsAnswering()
+    {
+        using (var app = new App("", dir => File.WriteAllText(Path.Combine(dir, "memory.txt"),
+            "IDN STW-9903,TS000123,V2.01\nSCAN 0,0,0,0\nAUTO 1 ZERO 5\nAUTO 2 LOST 5 9\n" +
+            "MANU 5 mode=GB set=25 high=100 low=0 ramp=0 time=1 maxhold=0 name=GB-0\n")))
+        {
+            app.Link(testerArgs: "memory.txt");
+            app.Open();
+            app.ReadPattern(1);
+            var grid = app.Grid("TestPattern_dgv");
+            Assert.Equal("0", grid["TES_UHOLD", 0].Value);
+            Assert.True(app.Get<Button>("StartMeas_bt").Enabled);
+
+            // The stand-in has no manual step 9, so it stops answering in the middle of pattern 2.
+            var box = app.Answer(DialogResult.OK);
+            app.ReadPattern(2);
+            Assert.Contains("エラー", box());
+            Assert.Null(grid["TES_NO", 0].Value);
+            Assert.False(app.Get<Button>("StartMeas_bt").Enabled);
+            Assert.True(app.Get<TabControl>("MainControl_tab").Enabled);
+        }
+    }
+
+    [Fact]
     public void Run_EndsPass_FillsTheResultGrid_AndSavesTheCsvAsSet()
     {
         using (var app = Connected())

@@ -401,7 +401,12 @@ namespace STW_AutoTestData
 					wp.WriteLine(buf);
 				}
 				wp.Close();
-			}catch{ if ( wp != null ) wp.Close(); }
+			}catch( Exception ex ){
+				if ( wp != null ) wp.Close();
+				// A file that cannot be written, e.g. one open in another program, is reported.
+				Add_TestInfo( ex.Message );
+				MessageBox.Show( ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error );
+			}
 		}
 
 		private string Get_InfoTextString(string buf)
@@ -601,7 +606,12 @@ namespace STW_AutoTestData
 
 				wp.WriteLine(buf);
 				wp.Close();
-			}catch{ if ( wp != null ) wp.Close(); }
+			}catch( Exception ex ){
+				if ( wp != null ) wp.Close();
+				// A file that cannot be written, e.g. one open in another program, is reported.
+				Add_TestInfo( ex.Message );
+				MessageBox.Show( ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error );
+			}
 		}
 
 		//--------- 測定値データのダミー付加
@@ -707,6 +717,8 @@ namespace STW_AutoTestData
 					return false;
 				}
 			}catch{
+				// The port is closed again, so the next attempt can open it.
+				serialPort1.Close();
 				Add_ComErr ( s_MsgData[6, s_LanguageSet] );
 				MessageBox.Show ( s_MsgData[6, s_LanguageSet], "", MessageBoxButtons.OK, MessageBoxIcon.Error );
 				return false;

@@ -153,7 +153,8 @@ public class RunTests
             Assert.True(App.Until(() => app.Get<TextBox>("SrialNo_Fix_txt").Text == "SN003", 40), "no second run");
             Assert.Equal(0, app.Get<NumericUpDown>("RepeatCnt_nud").Value);
 
-            string[] lines = Lines(Directory.GetFiles(Path.Combine(app.Dir, "Data"), "L7-*.csv").Single());
+            string csv = Directory.GetFiles(Path.Combine(app.Dir, "Data"), "L7-*.csv").Single();
+            string[] lines = Lines(csv);
             Assert.Equal("3,2,SAFETY-3,STW-9903,S1,S2,,", lines[0]);
             Assert.Equal("Dver_101,L7", lines[1]);
             Assert.Equal("$", lines[19]);
@@ -161,6 +162,16 @@ public class RunTests
             Assert.Matches(@"^SN001,FAIL,\d{8},\d{6},FAIL,1\.500,7\.500,1\.0,T,,N/A,N/A,N/A,,,N/A,N/A,N/A,$", lines[21]);
             Assert.StartsWith("SN002,FAIL,", lines[22]);
             Assert.Equal(23, lines.Length);
+
+            // The file is open in another program, so the row cannot be added: the user is told.
+            using (File.Open(csv, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                var box = app.Answer(DialogResult.OK);
+                Assert.Equal("FAIL", app.Run());
+                Assert.NotNull(box());
+            }
+            Assert.Contains(Path.GetFileName(csv), app.Get<ListBox>("TestInfoData_lst").Items.Cast<string>().Last());
+            Assert.Equal(23, Lines(csv).Length);
         }
     }
 

@@ -175,7 +175,7 @@ namespace STW_AutoTestData
 		private void MeasureTableSet(int mode, string dhed, string uhed, string dat)
 		{
 			// データ未測定
-			if (dat.Substring(0,2) == "--")
+			if (dat.StartsWith("--"))
 			{
 				// A "--" field is stored as "-1" with unit "-", so a step that was not measured is
 				// still written.
@@ -190,20 +190,20 @@ namespace STW_AutoTestData
 			// characters are skipped before the digits are scanned.
 			if ( mode == 1 ) spos = 2;										// 測定時間用は、時（hh: or -- :）飛ばす
 
-			while ( dat.Substring(spos,1) == "0" && dat.Substring(spos,2) != "0." ) spos++;
+			while ( spos < dat.Length - 1 && dat.Substring(spos,1) == "0" && dat.Substring(spos,2) != "0." ) spos++;
 
 			// Leading zeros have already been dropped, but one zero is kept before a decimal
-			// point. For example, "005.20kV" starts at "5" and "00.50" starts at "0.50".
+			// point or at the end. For example, "005.20kV" starts at "5", "00.50" starts at
+			// "0.50" and "000" at the last "0".
 			int pos = spos;
 			bool lflag = true;
 			string ck;
 
 			// データ抽出
-			while (lflag)
+			while (lflag && pos < dat.Length)
 			{
-				// This scans digits and dots until the first other character. A field made only of
-				// digits and dots runs past its end, and the exception is swallowed by the
-				// caller's catch.
+				// This scans digits and dots until the first other character or the end of the
+				// field.
 				ck = dat.Substring(pos, 1);
 				if ( string.Compare(ck,".") == 0 )
 				{

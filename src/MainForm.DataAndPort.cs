@@ -19,7 +19,7 @@ namespace STW_AutoTestData
 
 			// The step number sent to the tester is one-based, while s_CompletedTestStep is a
 			// zero-based grid row. For example, row 0 sends "MEASure1?".
-			string str = Query_SerialOneTimea("MEASure" + (s_CompletedTestStep + 1).ToString() + "?").Trim();
+			string str = Query_SerialOneTime("MEASure" + (s_CompletedTestStep + 1).ToString() + "?").Trim();
 			if (s_ComError)
 			{
 				s_MeasJudgeFlag = false;				// 測定判定		FALSE
@@ -41,7 +41,7 @@ namespace STW_AutoTestData
 			if ( 0 <= str.IndexOf("InterLock") )
 			{
 				Add_ComErr("Query Err :" + str);
-				Flash_SerialData();
+				Flush_SerialData();
 				s_MeasJudgeFlag = false;				// 測定判定		FALSE
 				return 4;
 			}
@@ -690,7 +690,7 @@ namespace STW_AutoTestData
 				serialPort1.Open();											// ポートオープン
 
 				Set_SerialData("*CLS");
-				string buf = Query_SerialOneTimea("*IDN?").Trim();	// Iden
+				string buf = Query_SerialOneTime("*IDN?").Trim();	// Iden
 				// Only an identity reply that starts with "STW-9" or "GPT-9" is accepted. Anything
 				// else closes the port again.
 				if ( buf.IndexOf("STW-9") == 0 || buf.IndexOf("GPT-9") == 0)
@@ -700,7 +700,7 @@ namespace STW_AutoTestData
 					Search_StwSerial_lbl.Text = sp[1].Trim();
 					Search_StwVer_lbl.Text = sp[2].Trim();
 
-					Set_SearchScannner();
+					Set_SearchScanner();
 
 					// 接続情報
 					Add_TestInfo("-----------------");
@@ -726,7 +726,7 @@ namespace STW_AutoTestData
 		}
 
 		//-----
-		private void Set_SearchScannner()
+		private void Set_SearchScanner()
 		{
 			string buf = Query_SerialData("GSB:SCAN?").Trim();
 
@@ -827,7 +827,7 @@ namespace STW_AutoTestData
 			return "";
 		}
 		//-----
-		private string Query_SerialOneTimea(string com)
+		private string Query_SerialOneTime(string com)
 		{
 			if (s_ComError) return "";
 
@@ -852,7 +852,7 @@ namespace STW_AutoTestData
 		}
 
 
-		private void Flash_SerialData()
+		private void Flush_SerialData()
 		{
 			// リーダーの連続的なResponCheck
 			string ret = "";

@@ -193,8 +193,8 @@ namespace STW_AutoTestData
 			this.ScheduledTime_lbl = new System.Windows.Forms.Label();
 			this.PatternNumber_lbl = new System.Windows.Forms.Label();
 			this.SrialNoSet_bt = new System.Windows.Forms.Button();
-			this.SrialNoAdd_txt = new System.Windows.Forms.Button();
-			this.SrialNoDel_txt = new System.Windows.Forms.Button();
+			this.SrialNoAdd_bt = new System.Windows.Forms.Button();
+			this.SrialNoDel_bt = new System.Windows.Forms.Button();
 			this.MeasJudge_lbl = new System.Windows.Forms.Label();
 			this.SrialNo_Fix_txt = new System.Windows.Forms.TextBox();
 			this.TestNum_lbl = new System.Windows.Forms.Label();
@@ -1485,7 +1485,7 @@ namespace STW_AutoTestData
 			this.LanguageSelect_cmb.Name = "LanguageSelect_cmb";
 			this.LanguageSelect_cmb.Size = new System.Drawing.Size(85, 21);
 			this.LanguageSelect_cmb.TabIndex = 1;
-			this.LanguageSelect_cmb.SelectedIndexChanged += new System.EventHandler(this.LanguageSelect_cmb_TextChanged);
+			this.LanguageSelect_cmb.SelectedIndexChanged += new System.EventHandler(this.LanguageSelect_cmb_SelectedIndexChanged);
 			// 
 			// label2
 			// 
@@ -1558,8 +1558,8 @@ namespace STW_AutoTestData
 			this.MainControl_Meas_tab.Controls.Add(this.ScheduledTime_lbl);
 			this.MainControl_Meas_tab.Controls.Add(this.PatternNumber_lbl);
 			this.MainControl_Meas_tab.Controls.Add(this.SrialNoSet_bt);
-			this.MainControl_Meas_tab.Controls.Add(this.SrialNoAdd_txt);
-			this.MainControl_Meas_tab.Controls.Add(this.SrialNoDel_txt);
+			this.MainControl_Meas_tab.Controls.Add(this.SrialNoAdd_bt);
+			this.MainControl_Meas_tab.Controls.Add(this.SrialNoDel_bt);
 			this.MainControl_Meas_tab.Controls.Add(this.MeasJudge_lbl);
 			this.MainControl_Meas_tab.Controls.Add(this.SrialNo_Fix_txt);
 			this.MainControl_Meas_tab.Controls.Add(this.TestNum_lbl);
@@ -1809,29 +1809,29 @@ namespace STW_AutoTestData
 			this.SrialNoSet_bt.UseVisualStyleBackColor = true;
 			this.SrialNoSet_bt.Click += new System.EventHandler(this.SrialNoSet_bt_Click);
 			// 
-			// SrialNoAdd_txt
+			// SrialNoAdd_bt
 			// 
-			this.SrialNoAdd_txt.Font = new System.Drawing.Font("MS UI Gothic", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-			this.SrialNoAdd_txt.ForeColor = System.Drawing.Color.Green;
-			this.SrialNoAdd_txt.Location = new System.Drawing.Point(1141, 391);
-			this.SrialNoAdd_txt.Name = "SrialNoAdd_txt";
-			this.SrialNoAdd_txt.Size = new System.Drawing.Size(28, 24);
-			this.SrialNoAdd_txt.TabIndex = 134;
-			this.SrialNoAdd_txt.Text = "＋";
-			this.SrialNoAdd_txt.UseVisualStyleBackColor = true;
-			this.SrialNoAdd_txt.Click += new System.EventHandler(this.SrialNoAdd_txt_Click);
+			this.SrialNoAdd_bt.Font = new System.Drawing.Font("MS UI Gothic", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+			this.SrialNoAdd_bt.ForeColor = System.Drawing.Color.Green;
+			this.SrialNoAdd_bt.Location = new System.Drawing.Point(1141, 391);
+			this.SrialNoAdd_bt.Name = "SrialNoAdd_bt";
+			this.SrialNoAdd_bt.Size = new System.Drawing.Size(28, 24);
+			this.SrialNoAdd_bt.TabIndex = 134;
+			this.SrialNoAdd_bt.Text = "＋";
+			this.SrialNoAdd_bt.UseVisualStyleBackColor = true;
+			this.SrialNoAdd_bt.Click += new System.EventHandler(this.SrialNoAdd_bt_Click);
 			// 
-			// SrialNoDel_txt
+			// SrialNoDel_bt
 			// 
-			this.SrialNoDel_txt.Font = new System.Drawing.Font("MS UI Gothic", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-			this.SrialNoDel_txt.ForeColor = System.Drawing.Color.Green;
-			this.SrialNoDel_txt.Location = new System.Drawing.Point(1107, 391);
-			this.SrialNoDel_txt.Name = "SrialNoDel_txt";
-			this.SrialNoDel_txt.Size = new System.Drawing.Size(28, 24);
-			this.SrialNoDel_txt.TabIndex = 133;
-			this.SrialNoDel_txt.Text = "－";
-			this.SrialNoDel_txt.UseVisualStyleBackColor = true;
-			this.SrialNoDel_txt.Click += new System.EventHandler(this.SrialNoDel_txt_Click);
+			this.SrialNoDel_bt.Font = new System.Drawing.Font("MS UI Gothic", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+			this.SrialNoDel_bt.ForeColor = System.Drawing.Color.Green;
+			this.SrialNoDel_bt.Location = new System.Drawing.Point(1107, 391);
+			this.SrialNoDel_bt.Name = "SrialNoDel_bt";
+			this.SrialNoDel_bt.Size = new System.Drawing.Size(28, 24);
+			this.SrialNoDel_bt.TabIndex = 133;
+			this.SrialNoDel_bt.Text = "－";
+			this.SrialNoDel_bt.UseVisualStyleBackColor = true;
+			this.SrialNoDel_bt.Click += new System.EventHandler(this.SrialNoDel_bt_Click);
 			// 
 			// MeasJudge_lbl
 			// 

@@ -56,7 +56,7 @@ namespace STW_AutoTestData
         /// <summary>
         /// Switching language
         /// </summary>
-        private void LanguageSelect_cmb_TextChanged(object sender, EventArgs e)
+        private void LanguageSelect_cmb_SelectedIndexChanged(object sender, EventArgs e)
         {
             s_LanguageSet = LanguageSelect_cmb.SelectedIndex;
             Set_PanelLanguage();
@@ -657,7 +657,7 @@ namespace STW_AutoTestData
         /// <summary>
         /// Add serial number button cliecked
         /// </summary>
-        private void SrialNoAdd_txt_Click(object sender, EventArgs e)
+        private void SrialNoAdd_bt_Click(object sender, EventArgs e)
         {
             Set_MakeSrialNo(true, (int)IncValue_nud.Value);
         }
@@ -665,7 +665,7 @@ namespace STW_AutoTestData
         /// <summary>
         /// Delete serial number button cliecked
         /// </summary>
-        private void SrialNoDel_txt_Click(object sender, EventArgs e)
+        private void SrialNoDel_bt_Click(object sender, EventArgs e)
         {
             Set_MakeSrialNo(true, -((int)IncValue_nud.Value));
         }

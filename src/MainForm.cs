@@ -179,8 +179,8 @@ namespace STW_AutoTestData
         private System.Windows.Forms.Label SrialNo_Mid_lbl;
         private System.Windows.Forms.TextBox SrialNo_End_txt;
         private System.Windows.Forms.TextBox SrialNo_Top_txt;
-        private System.Windows.Forms.Button SrialNoAdd_txt;
-        private System.Windows.Forms.Button SrialNoDel_txt;
+        private System.Windows.Forms.Button SrialNoAdd_bt;
+        private System.Windows.Forms.Button SrialNoDel_bt;
         private System.Windows.Forms.Button SrialNoSet_bt;
         private System.Windows.Forms.Label AutoTestPattern_lbl;
         private System.Windows.Forms.Label FileNameSet_lbl;

@@ -19,8 +19,8 @@ namespace STW_AutoTestData
             ClearDisplay_bt.Enabled = bl;
             SrialNoSet_bt.Enabled = bl;
             SrialNo_Fix_txt.Enabled = bl;
-            SrialNoDel_txt.Enabled = bl;
-            SrialNoAdd_txt.Enabled = bl;
+            SrialNoDel_bt.Enabled = bl;
+            SrialNoAdd_bt.Enabled = bl;
             PatternNum_nud.Enabled = bl;
             EndApplication_bt.Enabled = bl;
             // The close button can only be enabled when the link settings group is enabled and no

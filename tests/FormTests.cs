@@ -75,15 +75,15 @@ public class FormTests
             var serial = app.Get<TextBox>("SrialNo_Fix_txt");
             app.Click("SrialNoSet_bt");
             Assert.Equal("AB998-Z", serial.Text);
-            app.Click("SrialNoAdd_txt");
+            app.Click("SrialNoAdd_bt");
             Assert.Equal("AB999-Z", serial.Text);
-            app.Click("SrialNoAdd_txt");
+            app.Click("SrialNoAdd_bt");
             Assert.Equal("AB000-Z", serial.Text);
-            app.Click("SrialNoDel_txt");
+            app.Click("SrialNoDel_bt");
             Assert.Equal("AB999-Z", serial.Text);
             app.Get<NumericUpDown>("IncValue_nud").Value = 5;
             app.Get<NumericUpDown>("NumValue_nud").Value = 2;
-            app.Click("SrialNoDel_txt");
+            app.Click("SrialNoDel_bt");
             Assert.Equal("AB997-Z", serial.Text);
         }
     }

@@ -75,10 +75,6 @@ namespace STW_AutoTestData
         private int s_NextStartCnt;
         private int s_MaxTestStep;
         private int s_CompletedTestStep;
-        /// <summary>
-        /// NumericUpDown holds a decimal Value clamped to its Minimum and Maximum, so converting it
-        /// to an int pattern number needs an explicit cast.
-        /// </summary>
         private System.Windows.Forms.NumericUpDown PatternNum_nud;
         private int s_TotalSeconds;
         private System.Windows.Forms.Label MeasurementResult_lbl;
@@ -94,10 +90,6 @@ namespace STW_AutoTestData
         /// </summary>
         private System.IO.Ports.SerialPort serialPort1;
         private System.Windows.Forms.Button StopMeas_bt;
-        /// <summary>
-        /// Defaults to false at construction; any handler that depends on it sees false until it is
-        /// first assigned.
-        /// </summary>
         private bool s_TestMode;
         //
         private System.Windows.Forms.Button ReadResult_bt;
@@ -117,15 +109,7 @@ namespace STW_AutoTestData
         private int s_QueryErroCount;
         private System.Windows.Forms.Button ComErrClear_bt;
         private System.Windows.Forms.Button TestInfoClear_bt;
-        /// <summary>
-        /// A WinForms timer raises Tick on the UI thread, so handlers may touch the controls and
-        /// the s_ fields directly without locking, but a long handler stalls the whole window.
-        /// </summary>
         private System.Windows.Forms.Timer timer1;
-        /// <summary>
-        /// Kept as a DateTime rather than a tick count so that elapsed time can be computed by
-        /// subtraction from DateTime.Now.
-        /// </summary>
         private DateTime s_ReadTime;
         private System.Windows.Forms.Label TestPatternName_txt;
         private System.Windows.Forms.ProgressBar StateBar_pgb;
@@ -224,9 +208,6 @@ namespace STW_AutoTestData
 
         private System.Windows.Forms.Button Debug_Clear_bt;
 
-        /// <summary>
-        /// Defaults to false when the form is constructed, like every bool field here.
-        /// </summary>
         private bool	s_BootSet;
         private System.Windows.Forms.CheckBox Dfn_O_Lot_chk;
         private System.Windows.Forms.Label Information_lbl;
@@ -279,37 +260,18 @@ namespace STW_AutoTestData
         private string	s_LogFolder;
         private string	s_LogTesName;
         private string	s_LogErrName;
-        /// <summary>
-        /// Label array filled at run time rather than by the designer; it is null until it is
-        /// assigned, so indexing it earlier throws.
-        /// </summary>
         private System.Windows.Forms.Label[]  s_Search_ScanNo_lbl;
-        /// <summary>
-        /// Plain int, so it is zero until a language is chosen; any table indexed by it must have a
-        /// valid entry at zero.
-        /// </summary>
         private int		s_LanguageSet;
-        /// <summary>
-        /// Two-dimensional message tables. A lookup must stay inside both bounds, or it throws
-        /// IndexOutOfRangeException.
-        /// </summary>
         private string[,]	s_MsgData;
         private string[,]	s_PanelMsg;
 
         #region Constructor, Destructor
         protected override void Dispose(bool disposing)
         {
-            // components stays null when the designer has placed no component that needs a
-            // container. The null check keeps Dispose from throwing in that case, and also when
-            // Dispose is called more than once or from the finalizer path with disposing false.
             if (disposing && (components != null))
             {
                 components.Dispose();
             }
-
-            // The base call runs after the container is released and regardless of the disposing
-            // flag, so the form's own window handle and controls are always torn down even when no
-            // managed cleanup was done here.
             base.Dispose(disposing);
         }
         //-----------------------------------------------------------------
@@ -319,14 +281,8 @@ namespace STW_AutoTestData
         {
             get
             {
-                // Start from the base parameters so that the style, ex-style and caption set by
-                // the Form stay as they are; only the class style is extended here.
                 System.Windows.Forms.CreateParams cp = base.CreateParams;
-                // Sets CS_NOCLOSE on the window class, which greys out the caption close button
-                // and the Close item of the system menu. The flag is ORed into the class style
-                // that the base already returns, so the other styles stay intact. Because it
-                // applies to the window class rather than only this form's styles, the exit path
-                // left to the user is whatever the form itself offers, such as EndApplication_bt.
+                // CS_NOCLOSE: the window is closed only through EndApplication_bt.
                 cp.ClassStyle |= 0x200;
                 return cp;
             }

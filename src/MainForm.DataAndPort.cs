@@ -15,7 +15,7 @@ namespace STW_AutoTestData
 		private int MeasureDataSet()
 		{
 			// Over Check
-			if (16 <= s_CompletedTestStep) return 2;
+			if (AUTO_STEP_MAX <= s_CompletedTestStep) return 2;
 
 			// The step number sent to the tester is one-based, while s_CompletedTestStep is a
 			// zero-based grid row. For example, row 0 sends "MEASure1?".

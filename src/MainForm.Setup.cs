@@ -112,9 +112,7 @@ namespace STW_AutoTestData
 
 			InitializeComponent();
 			SetupInit();
-			// The "-t" start argument turns on the repeat count before it is applied in
-			// SetupInit... it is set after SetupInit, so Set_RepeatCnt there has already used the
-			// designer value.
+			// The "-t" start argument shows the repeat count, through RepeatCnt_chk_CheckedChanged.
 			if( stcode == "-t" ) RepeatCnt_chk.Checked = true;
 		}
 
@@ -123,7 +121,7 @@ namespace STW_AutoTestData
 			TestPattern_dgv.RowTemplate.Height = 15;
 			MeasResult_dgv.RowTemplate.Height = 15;
 			// Both grids get 16 fixed rows. The pattern grid's first column is numbered 1 to 16.
-			for( int ii=0; ii<16; ii++ )
+			for( int ii=0; ii<AUTO_STEP_MAX; ii++ )
 			{
 				TestPattern_dgv.Rows.Add();
 				TestPattern_dgv[0,ii].Value = (ii+1).ToString();
@@ -561,9 +559,8 @@ namespace STW_AutoTestData
 		{
 			for( int ii=0; ii<RateConnect_lst.Items.Count; ii++ )
 			{
-				// This is a substring match and the last matching item wins. For "9600", both
-				// "9600" and "19200"-style items can match depending on the list, so the order of
-				// RateConnect_lst items decides the result.
+				// A substring match, as the items are padded with spaces (e.g. "  9600"). The last
+				// matching item wins.
 				if( 0 <= RateConnect_lst.Items[ii].ToString().IndexOf( msg ) )
 				{
 					RateConnect_lst.SelectedIndex = ii;

@@ -196,7 +196,7 @@ namespace STW_AutoTestData
         }
 
         /// <summary>
-        /// Display Read Pattern button cliecked
+        /// Display Read Pattern button clicked
         /// </summary>
         private void ReadPattern_bt_Click(object sender, EventArgs e)
         {
@@ -369,7 +369,7 @@ namespace STW_AutoTestData
             string[] rsl = romsg.Split(',');
             // Fills 16 grid rows, so TestPattern_dgv must have at least 16 rows. Entries without a
             // ':' after the first character, and rows past the end of the reply, are cleared.
-            for (int step = 0; step < 16; step++)
+            for (int step = 0; step < AUTO_STEP_MAX; step++)
             {
                 if (step < rsl.Length)
                 {
@@ -580,8 +580,7 @@ namespace STW_AutoTestData
                 {
                     if (str.Substring(lnp, 1) == "M")
                     {
-                        double rsf = Ret_DoubleParse(str.Substring(0, lnp));
-                        return rsf.ToString();
+                        return Ret_DoubleParse(str.Substring(0, lnp)).ToString();
                     }
                     if (str.Substring(lnp, 1) == "G")
                     {
@@ -647,7 +646,7 @@ namespace STW_AutoTestData
         }
 
         /// <summary>
-        /// Serial number set button cliecked
+        /// Serial number set button clicked
         /// </summary>
         private void SrialNoSet_bt_Click(object sender, EventArgs e)
         {
@@ -655,7 +654,7 @@ namespace STW_AutoTestData
         }
 
         /// <summary>
-        /// Add serial number button cliecked
+        /// Add serial number button clicked
         /// </summary>
         private void SrialNoAdd_bt_Click(object sender, EventArgs e)
         {
@@ -663,7 +662,7 @@ namespace STW_AutoTestData
         }
 
         /// <summary>
-        /// Delete serial number button cliecked
+        /// Delete serial number button clicked
         /// </summary>
         private void SrialNoDel_bt_Click(object sender, EventArgs e)
         {
@@ -675,7 +674,7 @@ namespace STW_AutoTestData
         /// </summary>
         private void Set_MakeSrialNo(bool mode, int add)
         {
-            // The counter wraps around in both directions. With 6 digits mnd is presumably
+            // The counter wraps around in both directions. With 6 digits mnd is
             // 1000000, so 999999 + 1 becomes 0 and 0 - 1 becomes 999999. It wraps only once, so an
             // increment of mnd or more goes past the range.
             int num = (int)NumValue_nud.Value + add;
@@ -738,7 +737,7 @@ namespace STW_AutoTestData
         }
 
         /// <summary>
-        /// Massurement start button clicked
+        /// Measurement start button clicked
         /// </summary>
         private void StartMeas_bt_Click(object sender, EventArgs e)
         {
@@ -759,7 +758,7 @@ namespace STW_AutoTestData
         }
 
         /// <summary>
-        /// Massurement stop button clicked
+        /// Measurement stop button clicked
         /// </summary>
         private void StopMeas_bt_Click(object sender, EventArgs e)
         {
@@ -789,7 +788,7 @@ namespace STW_AutoTestData
         }
 
         /// <summary>
-        /// Massurement start process
+        /// Measurement start process
         /// </summary>
         private bool Set_TestStart()
         {
@@ -874,7 +873,7 @@ namespace STW_AutoTestData
         }
 
         /// <summary>
-        /// Massurement running process
+        /// Measurement running process
         /// </summary>
         private void TestRun_Processing()
         {
@@ -911,7 +910,7 @@ namespace STW_AutoTestData
             s_CompletedTestStep = -1;
             s_TestMode = false;
 
-            // End of massurement
+            // End of measurement
             Set_GridViewSelectRow(s_CompletedTestStep, MeasResult_dgv);
             ScheduledTime_lbl.Text = "";
             Continue_bt.Visible = false;

@@ -74,7 +74,7 @@ namespace STW_AutoTestData
             if (Get_GridViewStr("TES_NO", 0, TestPattern_dgv) == "") bl = false;
 
             // 固定文字数で判定
-            if (new decimal(0) < SerialNo_FixChar_nud.Value)
+            if (0 < SerialNo_FixChar_nud.Value)
             {
                 // A positive fixed-character count requires the fixed serial text to be exactly
                 // that long before start is allowed.
@@ -148,7 +148,7 @@ namespace STW_AutoTestData
             // Scales val/max onto the bar range, e.g. 3 of 4 with Maximum 100 gives 75; clamped so
             // it never exceeds Maximum. A max of zero divides by zero in double and is not
             // guarded.
-            double rt = ((double)val / (double)max) * (double)n;
+            double rt = ((double)val / max) * n;
             val = (int)rt;
             if (n < val) val = n;
             StateBar_pgb.Value = val;
@@ -159,12 +159,12 @@ namespace STW_AutoTestData
 
         private double Ret_DoubleParse(string str)
         {
-            double dl = (double)0;
+            double dl = 0;
             if (double.TryParse(str, out dl) == false)
             {
                 // Parse failures are reported via the port-error path and yield 0.
                 ComErrMessage_ClosePort(7, 8, str);
-                dl = (double)0;
+                dl = 0;
             }
             return dl;
         }
@@ -310,7 +310,7 @@ namespace STW_AutoTestData
                 MainControl_tab.SelectedIndex = 1;
                 Set_GridViewSelectRow(-1, TestPattern_dgv);
                 Set_GridViewSelectRow(-1, MeasResult_dgv);
-                MainControl_tab.SelectedIndex = 0; ;
+                MainControl_tab.SelectedIndex = 0;
                 s_BootSet = false;
             }
 

@@ -7,10 +7,6 @@ namespace STW_AutoTestData
 {
     class Util
     {
-        static Util()
-        {
-        }
-
         /// <summary>
         /// Shift_JIS is used for every log write.
         /// </summary>

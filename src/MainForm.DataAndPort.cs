@@ -32,7 +32,7 @@ namespace STW_AutoTestData
 				// Up to five empty replies in a row are treated as "not sampled yet". The sixth
 				// empty reply stops the run. The counter only resets once a non-empty,
 				// non-interlock reply arrives.
-				if ( (++s_QueryErroCount) < 6 ) return -1;
+				if ( (++s_QueryErrorCount) < 6 ) return -1;
 				s_MeasJudgeFlag = false;				// 測定判定		FALSE
 				return 3;
 			}
@@ -47,7 +47,7 @@ namespace STW_AutoTestData
 			}
 
 			// Query返答Check
-			s_QueryErroCount = 0;
+			s_QueryErrorCount = 0;
 			byte [] buf = Encoding.ASCII.GetBytes(str);
 			for ( int i=0; i<buf.Length; i++ )
 			{

@@ -794,7 +794,7 @@ namespace STW_AutoTestData
         {
             s_HoldCorrSeconds = 0;
             s_HoldCorrCount = 0;
-            s_QueryErroCount = 0;
+            s_QueryErrorCount = 0;
             s_NextStartCnt = 0;
             DataSaveFileName_lbl.Text = "";
 

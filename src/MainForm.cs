@@ -106,7 +106,7 @@ namespace STW_AutoTestData
         //
         private int s_TestEndCnt;
         //
-        private int s_QueryErroCount;
+        private int s_QueryErrorCount;
         private System.Windows.Forms.Button ComErrClear_bt;
         private System.Windows.Forms.Button TestInfoClear_bt;
         private System.Windows.Forms.Timer timer1;
